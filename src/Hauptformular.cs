@@ -163,6 +163,7 @@
             doc.Masse = konstantenDialog.Masse;
             doc.Qfaktor = konstantenDialog.Qfaktor;
             doc.Radius = konstantenDialog.Radius;
+            doc.Gfaktor = konstantenDialog.Gfaktor;
 
             // Schreiben
             FileStream fs = new FileStream(M_SETTINGS_FILE, FileMode.Create, FileAccess.Write);
@@ -549,9 +550,9 @@
                         var newfontsize = (int)f.GetSchrift().Size;
 
                         // From here width and height hold the legend anchor, no longer the plot
-                        // size. The right anchor is measured from the form's width, and alignments
+                        // size. The right anchor is measured from the plot's width, and alignments
                         // other than TopOrLeft and BottomOrRight anchor at 0.
-                        width = legende.Horizontal == Ausrichtung.BottomOrRight ? this.Width - offsetx : legende.Horizontal == Ausrichtung.TopOrLeft ? offsetx : 0;
+                        width = legende.Horizontal == Ausrichtung.BottomOrRight ? pFunktion.Width - offsetx : legende.Horizontal == Ausrichtung.TopOrLeft ? offsetx : 0;
                         height = legende.Vertikal == Ausrichtung.BottomOrRight ? pFunktion.Height - offsety : legende.Vertikal == Ausrichtung.TopOrLeft ? offsety : 0;
                         // The signs flip the Location offset, so it is measured inward from the
                         // right or bottom edge.
@@ -1411,7 +1412,6 @@
             this.bPickVariation.Size = new System.Drawing.Size(90, 25);
             this.bPickVariation.TabIndex = 12;
             this.bPickVariation.Text = "Start variation";
-            this.bPickVariation.Visible = false;
             this.bPickVariation.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.bPickVariation.UseVisualStyleBackColor = true;
             this.bPickVariation.Click += new System.EventHandler(this.bPickVariation_Click);

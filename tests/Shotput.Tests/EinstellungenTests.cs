@@ -49,6 +49,33 @@ namespace Shotput.Tests
             }
         }
 
+        [Fact]
+        public void ClosingSavesTheSettingsAndTheNextStartRestoresThem()
+        {
+            NeuerOrdner();
+            Hauptformular f = Starte();
+            Rufe(f, "ChangeColorSetting", Color.Blue);
+            Rufe(f, "ChangeDickeSetting", 2.5f);
+            Rufe(f, "ChangeStilSetting", ZeichenStile.Diamant);
+            Rufe(f, "ChangeKonstantenSetting", 5f, 7f, 1.1f, 0.5f, 1.62f);
+            f.Close();
+
+            f = Starte();
+            try
+            {
+                KonstantenDialog k = Feld<KonstantenDialog>(f, "konstantenDialog");
+                Assert.Equal(Color.Blue.ToArgb(), Feld<System.Windows.Forms.ColorDialog>(f, "colorDialog").Color.ToArgb());
+                Assert.Equal(2.5f, Feld<DickeDialog>(f, "dickeDialog").Dicke);
+                Assert.Equal(ZeichenStile.Diamant, Feld<StileDialog>(f, "stileDialog").Stil);
+                Assert.Equal(new float[] { 5f, 7f, 1.1f, 0.5f, 1.62f }, new float[] { k.Masse, k.Radius, k.Dichte, k.Qfaktor, k.Gfaktor });
+                Assert.Equal(1.62f, Feld<float>(f, "m_g"));
+            }
+            finally
+            {
+                f.Close();
+            }
+        }
+
         [Theory]
         [InlineData(null)]
         [InlineData("no settings")]

@@ -80,6 +80,34 @@ namespace Shotput.Tests
         }
 
         [Fact]
+        public void VariationGivesOneFadingCurvePerValue()
+        {
+            Feld<Button>(this.f, "bPickVariation").PerformClick();
+            Antworte(o =>
+            {
+                Feld<NumericUpDown>(o, "nVon").Value = 10;
+                Feld<NumericUpDown>(o, "nBis").Value = 14;
+                Feld<NumericUpDown>(o, "nAnzahl").Value = 3;
+                Druecke(o, "button2");
+            }, () => Loese(Feld<NumericUpDown>(this.f, "v0"), "Click", EventArgs.Empty));
+            WarteAufRechnung(this.f);
+
+            Funktionsdaten[] daten = this.Graph.Daten;
+            Assert.Equal(3, daten.Length);
+            Assert.StartsWith("v0=10 m/s", daten[0].Titel);
+            Assert.StartsWith("v0=12 m/s", daten[1].Titel);
+            Assert.StartsWith("v0=14 m/s", daten[2].Titel);
+            Assert.Equal(new int[] { 255, 177, 151 }, daten.Select(d => (int)Color.FromArgb(d.Farbe).A).ToArray());
+
+            // Cancel gives no curve, and the next click on a field starts no variation.
+            Feld<Button>(this.f, "bPickVariation").PerformClick();
+            Antworte(o => Druecke(o, "button1"), () => Loese(Feld<NumericUpDown>(this.f, "alpha"), "Click", EventArgs.Empty));
+            Loese(Feld<NumericUpDown>(this.f, "alpha"), "Click", EventArgs.Empty);
+            WarteAufRechnung(this.f);
+            Assert.Equal(3, this.Graph.Daten.Length);
+        }
+
+        [Fact]
         public void RemoveOneCurveThenResetAll()
         {
             Berechne(this.f);
@@ -224,6 +252,22 @@ namespace Shotput.Tests
             Bitmap bmp = (Bitmap)Feld<PictureBox>(this.f, "pFunktion").Image;
             Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(40 + 300 + 3, 30 + 120 + 3).ToArgb());
             Assert.Equal(new Point(300, 120), Feld<LegendeDialog>(this.f, "legendeDialog").Legende.Location);
+        }
+
+        [Fact]
+        public void CaptionAnchoredRightStartsWhereTheXAxisEnds()
+        {
+            Berechne(this.f);
+            LegendeStil stil = new LegendeStil();
+            stil.Horizontal = Ausrichtung.BottomOrRight;
+            stil.Location = new Point(0, 100);
+
+            Rufe(this.f, "ChangeLegendeSetting", stil);
+
+            PictureBox graph = Feld<PictureBox>(this.f, "pFunktion");
+            Bitmap bmp = (Bitmap)graph.Image;
+            Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(graph.Width - 40 + 3, 30 + 100 + 3).ToArgb());
+            Assert.NotEqual(Color.Red.ToArgb(), bmp.GetPixel(graph.Width - 40 - 3, 30 + 100 + 3).ToArgb());
         }
 
         [Fact]
