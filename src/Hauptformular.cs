@@ -691,8 +691,15 @@
                     XmlSerializer xml = new XmlSerializer(typeof(XmlGraph));
                     XmlGraph doc = (XmlGraph)xml.Deserialize(fs);
 
-                    // Replaces the whole graph; the previous curves are dropped.
+                    // Replaces the whole graph and refills the combo with one "#n" per loaded curve,
+                    // none selected, so their indices stay in step.
                     m_Graph = doc;
+                    cGraphSelectDel.Items.Clear();
+                    for (int i = 1; i <= m_Graph.Daten.Length; i++)
+                    {
+                        cGraphSelectDel.Items.Add(string.Format("#{0}", i));
+                    }
+                    bGraphSingleDel.Enabled = false;
 
                     this.DrawGraph();
                 }

@@ -147,6 +147,28 @@ namespace Shotput.Tests
         }
 
         [Fact]
+        public void LoadDataRefillsTheRemoveListWithTheLoadedCurves()
+        {
+            Berechne(this.f);
+            string pfad = Path.Combine(this.ordner, "eine.graph");
+            WaehleDatei(this.f, "saveXmlDialog", "bGraphSaveXml", pfad);
+            Setze(this.f, "v0", 10);
+            Berechne(this.f);
+            Setze(this.f, "v0", 8);
+            Berechne(this.f);
+            ComboBox liste = Feld<ComboBox>(this.f, "cGraphSelectDel");
+            liste.SelectedIndex = 2;
+
+            WaehleDatei(this.f, "openXmlDialog", "bGraphLoad", pfad);
+
+            Assert.Equal(new object[] { "#1" }, liste.Items.Cast<object>().ToArray());
+            Assert.False(Feld<Button>(this.f, "bGraphSingleDel").Enabled);
+            liste.SelectedIndex = 0;
+            Feld<Button>(this.f, "bGraphSingleDel").PerformClick();
+            Assert.Empty(this.Graph.Daten);
+        }
+
+        [Fact]
         public void SaveDataAsTextWritesXAndYLines()
         {
             Funktionsdaten d = Berechne(this.f);
