@@ -11,7 +11,7 @@ namespace Shotput
             // Empty arrays keep AddPunkt and the Y loops valid on a new series.
             x = new double[0];
             y = new double[0];
-            color = Color.Black.ToArgb();
+            farbe = Color.Black.ToArgb();
             zeichenDicke = 1;
             schriftname = "Tahoma"; schriftsize = 8; schriftstil = FontStyle.Regular;
             stil = ZeichenStile.Punkt;
@@ -100,9 +100,9 @@ namespace Shotput
         /// </summary>
         public double YDiff()
         {
-            // Divides by the number of points, not the gaps between them. For X = 0, 1, 2, 3 the
-            // range is 3 and the result is 0.75, not 1.
-            return YRange() / x.Length;
+            // Divides by the number of gaps between the points: for Y = 0, 1, 2, 3 the range is 3
+            // and the result is 1.
+            return YRange() / (x.Length - 1);
         }
 
         public double XRange()
@@ -114,7 +114,7 @@ namespace Shotput
         /// </summary>
         public double XDiff()
         {
-            return XRange() / x.Length;
+            return XRange() / (x.Length - 1);
         }
         #endregion
     }

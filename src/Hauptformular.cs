@@ -475,7 +475,8 @@
                 double minx = m_Graph.MinX();
                 double maxx = m_Graph.MaxX();
                 double deltaY = maxy - miny;
-                double deltaX = maxx - minx;
+                // A zero x range, as with v0 = 0, spans 1 m instead, so no x coordinate divides by 0.
+                double deltaX = maxx > minx ? maxx - minx : 1;
                 double accuracyy = 10;
                 double accuracyx = 10;
 
@@ -522,6 +523,7 @@
                     // minimum, so curves with different ranges share one x axis.
                     arrayx += ((f.MinX() - minx) / deltaX) * (width - 2.0 * arrayx);
                     Point last = new Point();
+                    Pen stift = new Pen(Color.FromArgb(f.Farbe), f.ZeichenDicke);
                     for (int i = 0; i < f.Y.Length; i++)
                     {
                         // Screen y grows downward, so the value is subtracted from the bottom
@@ -531,13 +533,14 @@
                         {
                             // A two-point DrawCurve is a straight segment between consecutive
                             // samples.
-                            canvas.DrawCurve(new Pen(Color.FromArgb(f.Farbe), f.ZeichenDicke), new Point[] { last, koord });
+                            canvas.DrawCurve(stift, new Point[] { last, koord });
                         }
 
-                        Stile.DrawSymbol(f.Stil, canvas, koord, new Pen(Color.FromArgb(f.Farbe), f.ZeichenDicke));
+                        Stile.DrawSymbol(f.Stil, canvas, koord, stift);
 
                         last = koord;
                     } // for i
+                    stift.Dispose();
                 }
 
                 // zeichne Legende
@@ -570,6 +573,7 @@
                 } // if
             }
 
+            canvas.Dispose();
             pFunktion.Image = bmp;
         }
 
@@ -846,6 +850,10 @@
 
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            // The worker has stopped, finished, cancelled or failed, so Add may start the next run.
+            this.bGraphAdd.Enabled = true;
+            this.bBerechnungCancel.Visible = this.progressBar.Visible = false;
+
             // rechung abgebrochen?
             if (e.Cancelled)
             {
@@ -878,17 +886,15 @@
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            this.bGraphAdd.Enabled = true;
-            this.bBerechnungCancel.Visible = this.progressBar.Visible = false;
         }
 
         private void cancelCalc_Click(object sender, EventArgs e)
         {
             // CancelAsync only sets CancellationPending; DoWork checks it at every step and then
-            // ends with Cancelled.
+            // ends with Cancelled. Add stays disabled until RunWorkerCompleted, when the worker is
+            // no longer busy.
             backgroundWorker.CancelAsync();
             this.bBerechnungCancel.Visible = this.progressBar.Visible = false;
-            this.bGraphAdd.Enabled = true;
         }
 
         private double vy(double v0, double angle)

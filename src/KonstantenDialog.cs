@@ -266,7 +266,7 @@ namespace Shotput
             // 
             this.nResult.DecimalPlaces = 10;
             this.nResult.Location = new Point(246, 116);
-            this.nResult.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
+            this.nResult.Maximum = decimal.MaxValue;
             this.nResult.Name = "nResult";
             this.nResult.ReadOnly = true;
             this.nResult.Size = new Size(120, 20);

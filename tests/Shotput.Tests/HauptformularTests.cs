@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -46,6 +47,26 @@ namespace Shotput.Tests
             Assert.Equal(new object[] { "#1" }, Feld<ComboBox>(this.f, "cGraphSelectDel").Items.Cast<object>().ToArray());
             Assert.False(Feld<ProgressBar>(this.f, "progressBar").Visible);
             Assert.True(Farbpixel(Feld<PictureBox>(this.f, "pFunktion").Image, Color.Red) > 50);
+        }
+
+        [Fact]
+        public void FailedCalculationFreesAddForTheNextOne()
+        {
+            BackgroundWorker worker = Feld<BackgroundWorker>(this.f, "backgroundWorker");
+            DoWorkEventHandler fehler = delegate { throw new InvalidOperationException("failed"); };
+            worker.DoWork += fehler;
+            Antworte(o => { }, () =>
+            {
+                Feld<Button>(this.f, "bGraphAdd").PerformClick();
+                Warte(() => !worker.IsBusy);
+            });
+
+            Assert.Empty(this.Graph.Daten);
+            Assert.True(Feld<Button>(this.f, "bGraphAdd").Enabled);
+            Assert.False(Feld<ProgressBar>(this.f, "progressBar").Visible);
+            worker.DoWork -= fehler;
+            Berechne(this.f);
+            Assert.Single(this.Graph.Daten);
         }
 
         [Fact]
@@ -144,6 +165,21 @@ namespace Shotput.Tests
             Assert.Equal(d.Y, geladen.Y);
             Assert.Equal(d.Titel, geladen.Titel);
             Assert.Equal(d.Farbe, geladen.Farbe);
+        }
+
+        [Fact]
+        public void LoadDataDrawsACurveWithoutColourInBlack()
+        {
+            string pfad = Path.Combine(this.ordner, "ohne-farbe.graph");
+            File.WriteAllText(pfad, "<XmlGraph><Daten><Funktionsdaten><X><double>0</double><double>1</double></X>"
+                + "<Y><double>2</double><double>0</double></Y></Funktionsdaten></Daten></XmlGraph>");
+
+            WaehleDatei(this.f, "openXmlDialog", "bGraphLoad", pfad);
+
+            Assert.Equal(Color.Black.ToArgb(), Assert.Single(this.Graph.Daten).Farbe);
+            // The curve runs from the top left to the bottom right corner of the axes.
+            PictureBox graph = Feld<PictureBox>(this.f, "pFunktion");
+            Assert.True(((Bitmap)graph.Image).GetPixel(graph.Width / 2, graph.Height / 2).R < 128);
         }
 
         [Fact]
@@ -310,6 +346,24 @@ namespace Shotput.Tests
             Assert.Equal(erwartet, Feld<double>(this.f, "m_Gamma"), 6);
             Assert.Equal(1.62f, Feld<float>(this.f, "m_g"));
             Assert.InRange(Berechne(this.f).MaxX(), 100, 110);
+        }
+
+        [Fact]
+        public void ConstantsDialogShowsAGammaAboveAThousand()
+        {
+            decimal gamma = 0;
+            Antworte(o =>
+            {
+                KonstantenDialog k = (KonstantenDialog)o;
+                k.Radius = 500f;
+                k.Masse = 0.001f;
+                gamma = Feld<NumericUpDown>(k, "nResult").Value;
+                Druecke(k, "button2");
+            }, () => KlickeLink(this.f, "linkKonstanten"));
+
+            double erwartet = 1.2041 * Math.PI * 5 * 5 / 2 / 0.001 * 0.47;
+            Assert.Equal(erwartet, (double)gamma, 1);
+            Assert.Equal(erwartet, Feld<double>(this.f, "m_Gamma"), 1);
         }
 
         [Fact]
