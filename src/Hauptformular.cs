@@ -475,7 +475,8 @@
                 double minx = m_Graph.MinX();
                 double maxx = m_Graph.MaxX();
                 double deltaY = maxy - miny;
-                // A zero x range, as with v0 = 0, spans 1 m instead, so no x coordinate divides by 0.
+                // A zero x range, as with v0 = 0, spans 1 m instead, so no x coordinate divides by
+                // zero.
                 double deltaX = maxx > minx ? maxx - minx : 1;
                 double accuracyy = 10;
                 double accuracyx = 10;
