@@ -21,7 +21,6 @@ namespace Shotput
         //Eigenschaften ------------------------------------------------------------------------------
         private double[] x; public double[] X { get { return x; } set { x = value; } }
         private double[] y; public double[] Y { get { return y; } set { y = value; } }
-        private int color;
         private float zeichenDicke; public float ZeichenDicke { get { return zeichenDicke; } set { zeichenDicke = value; } }
         private string schriftname; public string Schriftname { get { return schriftname; } set { schriftname = value; } }
         private float schriftsize; public float Schriftsize { get { return schriftsize; } set { schriftsize = value; } }
