@@ -647,22 +647,20 @@
                 {
                     // Vorbereiten der Encodierung
                     ASCIIEncoding ascii = new ASCIIEncoding();
-                    StringBuilder sb = new System.Text.StringBuilder();
+                    StringBuilder sb = new StringBuilder();
                     // Two lines per curve, first all X then all Y, tab-separated with a trailing
                     // tab. The numbers use the current culture's format.
                     foreach (Funktionsdaten f in m_Graph.Daten)
                     {
-                        StringBuilder x = new System.Text.StringBuilder();
-                        StringBuilder y = new System.Text.StringBuilder();
+                        StringBuilder x = new StringBuilder();
+                        StringBuilder y = new StringBuilder();
                         foreach (double dx in f.X)
                         {
-                            var value = Convert.ToDouble(dx);
-                            x.AppendFormat("{0}\t", value);
+                            x.AppendFormat("{0}\t", dx);
                         }
                         foreach (double dy in f.Y)
                         {
-                            var value = Convert.ToDouble(dy);
-                            y.AppendFormat("{0}\t", value);
+                            y.AppendFormat("{0}\t", dy);
                         }
 
                         sb.AppendLine(x.ToString());
