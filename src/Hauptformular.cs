@@ -282,7 +282,7 @@
             // 7.235, xi 0.47): area = pi · 0.06² ≈ 0.011310, times rho ≈ 0.013618, halved ≈
             // 0.006809, divided by m ≈ 0.000941, times xi ≈ 0.000442. Multiplying this by v·|v|
             // gives the drag deceleration.
-            this.m_Gamma = Convert.ToDouble(rho) * Math.PI * Convert.ToDouble(r) / 100 * Convert.ToDouble(r) / 100 / 2 / Convert.ToDouble(m) * Convert.ToDouble(xi);
+            this.m_Gamma = rho * Math.PI * r / 100 * r / 100 / 2 / m * xi;
             // Existing curves keep their points; new gamma and g only affect later calculations.
             this.m_g = gfact;
 
@@ -742,7 +742,7 @@
                 double h = ((double[])parameters[2])[calcindex];
                 double precision = ((double[])parameters[3])[calcindex];
                 // Degrees to radians. The title below still shows the degree value as entered.
-                double angle = 1.0 * Math.PI / 180.0 * ((double[])parameters[1])[calcindex];
+                double angle = Math.PI / 180.0 * ((double[])parameters[1])[calcindex];
                 // Wind only enters the drag terms, so it is forced to 0 when air resistance is
                 // off, whatever the fields hold.
                 double windv = hasLuftwiderstand ? ((double[])parameters[5])[calcindex] : 0;
