@@ -303,7 +303,7 @@
             canvas.DrawString(this.m_Gamma.ToString(), new Font("Tahoma", 7.0f, FontStyle.Regular, GraphicsUnit.Pixel), Brushes.Black, new PointF(0, -2));
             canvas.RotateTransform(-45.0f);
             
-            canvas.DrawRectangle(new Pen(Color.DarkGray), new Rectangle(0, 0, pLegende.Width - 1, pLegende.Height - 1));
+            canvas.DrawRectangle(new Pen(Color.DarkGray), new Rectangle(0, 0, pKonstanten.Width - 1, pKonstanten.Height - 1));
             this.pKonstanten.Image = bmp;
         }
         #endregion
