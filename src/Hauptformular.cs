@@ -985,16 +985,16 @@
         {
             if (this.pickVariation)
             {
-                double[] havalues = this.VariationStarten("Variation of the launch height", this.h);
-                if (havalues.Length > 1)
+                double[] hvalues = this.VariationStarten("Variation of the launch height", this.h);
+                if (hvalues.Length > 1)
                 {
-                    this.bGraphAddVariation(this.MakeDoubleArray(this.v0.Value, havalues.Length),
-                                            this.MakeDoubleArray(this.alpha.Value, havalues.Length),
-                                            havalues,
-                                            this.MakeDoubleArray(this.prec.Value, havalues.Length),
+                    this.bGraphAddVariation(this.MakeDoubleArray(this.v0.Value, hvalues.Length),
+                                            this.MakeDoubleArray(this.alpha.Value, hvalues.Length),
+                                            hvalues,
+                                            this.MakeDoubleArray(this.prec.Value, hvalues.Length),
                                             this.luftwiderstand.Checked,
-                                            this.MakeDoubleArray(this.windv.Value, havalues.Length),
-                                            this.MakeDoubleArray(this.windvo.Value, havalues.Length));
+                                            this.MakeDoubleArray(this.windv.Value, hvalues.Length),
+                                            this.MakeDoubleArray(this.windvo.Value, hvalues.Length));
                 }
             }
         }
