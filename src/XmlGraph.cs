@@ -38,38 +38,38 @@ namespace Shotput
             // With no series the loop never runs, so MinX returns double.MaxValue and MaxX returns
             // double.MinValue; callers must check Daten.Length first.
             double min = double.MaxValue;
-            foreach (Funktionsdaten x in daten)
+            foreach (Funktionsdaten f in daten)
             {
                 // Each series answers from its own first and last X, so this is only the overall
                 // range if every series is sorted by X.
-                min = Math.Min(x.MinX(), min);
+                min = Math.Min(f.MinX(), min);
             }
             return min;
         }
         public double MaxX()
         {
             double max = double.MinValue;
-            foreach (Funktionsdaten x in daten)
+            foreach (Funktionsdaten f in daten)
             {
-                max = Math.Max(x.MaxX(), max);
+                max = Math.Max(f.MaxX(), max);
             }
             return max;
         }
         public double MinY()
         {
             double min = double.MaxValue;
-            foreach (Funktionsdaten x in daten)
+            foreach (Funktionsdaten f in daten)
             {
-                min = Math.Min(x.MinY(), min);
+                min = Math.Min(f.MinY(), min);
             }
             return min;
         }
         public double MaxY()
         {
             double max = double.MinValue;
-            foreach (Funktionsdaten x in daten)
+            foreach (Funktionsdaten f in daten)
             {
-                max = Math.Max(x.MaxY(), max);
+                max = Math.Max(f.MaxY(), max);
             }
             return max;
         }
